@@ -12,6 +12,10 @@ sounds.startCounterNormal = new AudioClip { name = "startCounterNormal" };
 sounds.startCounterHigh = new AudioClip { name = "startCounterHigh" };
 
 Console.WriteLine("Race sounds:");
+sounds.PlayStartCounterNormal();
+sounds.PlayStartCounterNormal();
+sounds.PlayStartCounterNormal();
+sounds.PlayStartCounterHigh();
 sounds.PlayCheckpointSound();
 sounds.PlayEndCounterLoop();
 sounds.StopAllSounds();

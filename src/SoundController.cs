@@ -33,9 +33,11 @@ public class SoundController : MonoBehaviour
 
     public new void PlayStartCounterNormal()
     {
+        base.audio.PlayOneShot(startCounterNormal);
     }
 
     public new void PlayStartCounterHigh()
     {
+        base.audio.PlayOneShot(startCounterHigh);
     }
 }

@@ -78,11 +78,15 @@ public class ScriptsTests
 
         Assert.Equal(new[]
         {
+            "AudioSource: plays normal once over the current clip",
+            "AudioSource: plays high once over the current clip",
             "AudioSource: plays checkpoint once over the current clip",
             "AudioSource: plays endcounter, looping",
             "AudioSource: stops endcounter",
         }, Printed(() =>
         {
+            sounds.PlayStartCounterNormal();
+            sounds.PlayStartCounterHigh();
             sounds.PlayCheckpointSound();
             sounds.PlayEndCounterLoop();
             sounds.StopAllSounds();
