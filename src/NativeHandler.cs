@@ -11,7 +11,7 @@ public class NativeHandler : MonoBehaviour
 {
     public static void ShowInterstitial()
     {
-        AndroidJavaClass clazz = new AndroidJavaClass("com.ixmelix.unity.NativeHandler");
+        using AndroidJavaClass clazz = new AndroidJavaClass("com.ixmelix.unity.NativeHandler");
         // A constructor result is never null in C#, so this test always passes; a missing Java
         // class surfaces from the constructor instead.
         if( clazz != null )
@@ -22,7 +22,7 @@ public class NativeHandler : MonoBehaviour
 
     public static void GoToUrl(string url)
     {
-        AndroidJavaClass clazz = new AndroidJavaClass("com.ixmelix.unity.NativeHandler");
+        using AndroidJavaClass clazz = new AndroidJavaClass("com.ixmelix.unity.NativeHandler");
         if( clazz != null )
         {
             // The Java method name and argument order must match the native side exactly, or the
@@ -33,7 +33,7 @@ public class NativeHandler : MonoBehaviour
 
     public static void ShowHouseInterstitial()
     {
-        AndroidJavaClass clazz = new AndroidJavaClass("com.ixmelix.unity.NativeHandler");
+        using AndroidJavaClass clazz = new AndroidJavaClass("com.ixmelix.unity.NativeHandler");
         if( clazz != null )
         {
             clazz.CallStatic("showHouseInterstitial");
@@ -42,7 +42,7 @@ public class NativeHandler : MonoBehaviour
 
     public static void signIn()
     {
-        AndroidJavaClass clazz = new AndroidJavaClass("com.ixmelix.unity.NativeHandler");
+        using AndroidJavaClass clazz = new AndroidJavaClass("com.ixmelix.unity.NativeHandler");
         if( clazz != null )
         {
             clazz.CallStatic("signIn");
@@ -51,7 +51,7 @@ public class NativeHandler : MonoBehaviour
 
     public static void signOut()
     {
-        AndroidJavaClass clazz = new AndroidJavaClass("com.ixmelix.unity.NativeHandler");
+        using AndroidJavaClass clazz = new AndroidJavaClass("com.ixmelix.unity.NativeHandler");
         if( clazz != null )
         {
             clazz.CallStatic("signOut");
@@ -60,7 +60,7 @@ public class NativeHandler : MonoBehaviour
 
     public static void submitScore(long score, string leaderboard)
     {
-        AndroidJavaClass clazz = new AndroidJavaClass("com.ixmelix.unity.NativeHandler");
+        using AndroidJavaClass clazz = new AndroidJavaClass("com.ixmelix.unity.NativeHandler");
         if( clazz != null )
         {
             // Score goes first as a long, then the leaderboard id, matching the Java signature.
@@ -70,7 +70,7 @@ public class NativeHandler : MonoBehaviour
 
     public static void showLeaderboard(string leaderboard)
     {
-        AndroidJavaClass clazz = new AndroidJavaClass("com.ixmelix.unity.NativeHandler");
+        using AndroidJavaClass clazz = new AndroidJavaClass("com.ixmelix.unity.NativeHandler");
         if( clazz != null )
         {
             clazz.CallStatic("showLeaderboard", new object[]{leaderboard});

@@ -1,6 +1,6 @@
 // Stand-in for the game engine's UnityEngine namespace, which can't be had here: only the members
 // that the scripts and the example call. There is no speaker and no Java side, so AudioSource and
-// AndroidJavaClass each print one line saying what they would do.
+// AndroidJavaClass each print one line saying what they would do (a call, or a release).
 using System;
 using System.Collections.Generic;
 
@@ -101,7 +101,7 @@ namespace UnityEngine
         }
     }
 
-    public class AndroidJavaClass
+    public class AndroidJavaClass : IDisposable
     {
         private readonly string className;
 
@@ -118,6 +118,11 @@ namespace UnityEngine
                 shown.Add(arg.GetType().Name + " " + arg);
             }
             Console.WriteLine("AndroidJavaClass " + className + "." + methodName + "(" + string.Join(", ", shown) + ")");
+        }
+
+        public void Dispose()
+        {
+            Console.WriteLine("AndroidJavaClass " + className + " released");
         }
     }
 }

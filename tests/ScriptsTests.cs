@@ -115,18 +115,19 @@ public class ScriptsTests
     }
 
     [Fact]
-    public void EveryNativeCallReachesItsJavaMethod()
+    public void EveryNativeCallReachesItsJavaMethodAndReleasesTheClass()
     {
         string java = "AndroidJavaClass com.ixmelix.unity.NativeHandler.";
+        string released = "AndroidJavaClass com.ixmelix.unity.NativeHandler released";
         Assert.Equal(new[]
         {
-            java + "showInterstitial()",
-            java + "showHouseInterstitial()",
-            java + "goToUrl(String https://example.com)",
-            java + "signIn()",
-            java + "signOut()",
-            java + "submitScore(Int64 1234, String laps)",
-            java + "showLeaderboard(String laps)",
+            java + "showInterstitial()", released,
+            java + "showHouseInterstitial()", released,
+            java + "goToUrl(String https://example.com)", released,
+            java + "signIn()", released,
+            java + "signOut()", released,
+            java + "submitScore(Int64 1234, String laps)", released,
+            java + "showLeaderboard(String laps)", released,
         }, Printed(() =>
         {
             NativeHandler.ShowInterstitial();
