@@ -50,17 +50,8 @@ public class PrefsHelper : MonoBehaviour
 
     public static bool IsCarUnlocked(string name)
     {
-        int unlockedFlag;
         // Key is "car_" + name + "_unlocked"; any non-zero value means unlocked.
-        if (PlayerPrefs.GetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition("car_", name), "_unlocked"), 0) == 0)
-        {
-            unlockedFlag = 0;
-        }
-        else
-        {
-            unlockedFlag = 1;
-        }
-        return unlockedFlag != 0;
+        return PlayerPrefs.GetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition("car_", name), "_unlocked"), 0) != 0;
     }
 
     public static void UnlockCar(string name)
